@@ -1,6 +1,5 @@
 using QuaviNia.XTime.MCN.Plan.Admin.Dtos;
 using QuaviNia.XTime.MCN.Plan.Dtos;
-using QuaviNia.XTime.Site.Dtos;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

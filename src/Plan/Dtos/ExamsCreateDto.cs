@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using QuaviNia.XTime;
-using QuaviNia.XTime.Site.SiteConfig.Dtos;
 
 namespace QuaviNia.XTime.MCN.Plan.Dtos
 {
